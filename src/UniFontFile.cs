@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace TorlaNia.SHX
+{
+    public class UniFontFile : FontFile
+    {
+        private bool _isUniCode;
+        private bool _isEmbedded;
+
+
+        public override FontType Type
+        {
+            get { return FontType.Unifont; }
+        }
+
+        public bool IsUniCode
+        {
+            get { return _isUniCode; }
+        }
+
+        public bool IsEmbedded
+        {
+            get { return _isEmbedded; }
+        }
+
+
+        internal override void Init(BinaryReader reader)
+        {
+            // Reads raw little-endian bytes regardless of the reader's own conversions.
+            var guan = BitConverter.ToInt32(reader.ReadBytes(4), 0);
+            var count = BitConverter.ToInt16(reader.ReadBytes(2), 0);
+
+            var bs = reader.ReadBytes(count);
+
+            // The description ends at the first zero byte; the four single-byte fields follow it
+            // in order, so reading them out of order shifts every value.
+            var index = Array.IndexOf(bs, (byte)0);
+            _info = Encoding.ASCII.GetString(bs, 0, index);
+            _baseUp = bs[++index];
+            _baseDown = bs[++index];
+            _showMode = (ShowMode)bs[++index];
+
+            // A stored zero means true for both flags, not false.
+            _isUniCode = bs[++index] == 0;
+            _isEmbedded = bs[++index] == 0;
+
+            var ls = new List<UniFontIndexItem>();
+            // Runs guan - 1 times, so the count in the file includes one entry that is not a
+            // glyph; zero or negative reads none.
+            for (var i = 0; i < guan - 1; i++)
+            {
+                var c = new UniFontIndexItem();
+                c.Code = BitConverter.ToUInt16(reader.ReadBytes(2), 0);
+                c.Length = BitConverter.ToUInt16(reader.ReadBytes(2), 0);
+
+                // A repeated code overwrites the earlier shape data.
+                _datas[c.Code] = reader.ReadBytes(c.Length);
+                ls.Add(c);
+            }
+        }
+    }
+
+    public struct UniFontIndexItem
+    {
+        public UInt16 Code;
+        public UInt16 Length;
+    }
+}
