@@ -30,35 +30,35 @@ namespace TorlaNia.SHX
         internal override void Init(BinaryReader reader)
         {
             // Reads raw little-endian bytes regardless of the reader's own conversions.
-            var guan = BitConverter.ToInt32(reader.ReadBytes(4), 0);
-            var count = BitConverter.ToInt16(reader.ReadBytes(2), 0);
+            var itemCount = BitConverter.ToInt32(reader.ReadBytes(4), 0);
+            var infoLength = BitConverter.ToInt16(reader.ReadBytes(2), 0);
 
-            var bs = reader.ReadBytes(count);
+            var infoBytes = reader.ReadBytes(infoLength);
 
             // The description ends at the first zero byte; the four single-byte fields follow it
             // in order, so reading them out of order shifts every value.
-            var index = Array.IndexOf(bs, (byte)0);
-            _info = Encoding.ASCII.GetString(bs, 0, index);
-            _baseUp = bs[++index];
-            _baseDown = bs[++index];
-            _showMode = (ShowMode)bs[++index];
+            var index = Array.IndexOf(infoBytes, (byte)0);
+            _info = Encoding.ASCII.GetString(infoBytes, 0, index);
+            _baseUp = infoBytes[++index];
+            _baseDown = infoBytes[++index];
+            _showMode = (ShowMode)infoBytes[++index];
 
             // A stored zero means true for both flags, not false.
-            _isUniCode = bs[++index] == 0;
-            _isEmbedded = bs[++index] == 0;
+            _isUniCode = infoBytes[++index] == 0;
+            _isEmbedded = infoBytes[++index] == 0;
 
             var ls = new List<UniFontIndexItem>();
-            // Runs guan - 1 times, so the count in the file includes one entry that is not a
-            // glyph; zero or negative reads none.
-            for (var i = 0; i < guan - 1; i++)
+            // Runs itemCount - 1 times, so the count in the file includes one entry that is not
+            // a glyph; zero or negative reads none.
+            for (var i = 0; i < itemCount - 1; i++)
             {
-                var c = new UniFontIndexItem();
-                c.Code = BitConverter.ToUInt16(reader.ReadBytes(2), 0);
-                c.Length = BitConverter.ToUInt16(reader.ReadBytes(2), 0);
+                var item = new UniFontIndexItem();
+                item.Code = BitConverter.ToUInt16(reader.ReadBytes(2), 0);
+                item.Length = BitConverter.ToUInt16(reader.ReadBytes(2), 0);
 
                 // A repeated code overwrites the earlier shape data.
-                _datas[c.Code] = reader.ReadBytes(c.Length);
-                ls.Add(c);
+                _datas[item.Code] = reader.ReadBytes(item.Length);
+                ls.Add(item);
             }
         }
     }
