@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -47,7 +46,6 @@ namespace TorlaNia.SHX
             _isUniCode = infoBytes[++index] == 0;
             _isEmbedded = infoBytes[++index] == 0;
 
-            var ls = new List<UniFontIndexItem>();
             // Runs itemCount - 1 times, so the count in the file includes one entry that is not
             // a glyph; zero or negative reads none.
             for (var i = 0; i < itemCount - 1; i++)
@@ -58,7 +56,6 @@ namespace TorlaNia.SHX
 
                 // A repeated code overwrites the earlier shape data.
                 _datas[item.Code] = reader.ReadBytes(item.Length);
-                ls.Add(item);
             }
         }
     }
