@@ -34,7 +34,7 @@ namespace TorlaNia.SHX
 
             var infoBytes = reader.ReadBytes(infoLength);
 
-            // The description ends at the first zero byte; the four single-byte fields follow it
+            // The description ends at the first zero byte; the five single-byte fields follow it
             // in order, so reading them out of order shifts every value.
             var index = Array.IndexOf(infoBytes, (byte)0);
             _info = Encoding.ASCII.GetString(infoBytes, 0, index);
